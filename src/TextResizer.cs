@@ -5,14 +5,14 @@ public class TextResizer : MonoBehaviour {
 	public SpriteRenderer spriteRnd;
 	Sprite sprite;
 	float width;
-	float heigth;
+	float height;
 	// Use this for initialization
 	void Start ()
 	{
 		thisLabel = GetComponent<MLabel>();
 		sprite = spriteRnd.sprite;
 		width = sprite.bounds.size.x;
-		heigth = sprite.bounds.size.y;
+		height = sprite.bounds.size.y;
 	}
 	
 	// Update is called once per frame
