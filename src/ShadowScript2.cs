@@ -6,8 +6,8 @@ using Gamelogic;
 /// buttons so that one container is shown at a time.
 /// </summary>
 public class ShadowScript2 : MonoBehaviour {
-    private GameObject one;
-    private GameObject two;
+    private GameObject palette;
+    private GameObject nextBtnObject;
 
 
     public MButton btn0;
@@ -71,8 +71,8 @@ public class ShadowScript2 : MonoBehaviour {
 	 	 btn2.gameObject.GetComponent<MLabel>().text = Localization.getText("jewels");
 	 	 btn3.gameObject.GetComponent<MLabel>().text = Localization.getText("shoes");
 
-        one = GameObject.FindGameObjectWithTag("Palitra");
-        two = GameObject.FindGameObjectWithTag("NextBtn");
+        palette = GameObject.FindGameObjectWithTag("Palitra");
+        nextBtnObject = GameObject.FindGameObjectWithTag("NextBtn");
 
 		 btn0.onDown = (MButton a) => {
 		 };
